@@ -57,10 +57,14 @@ public class UIController : MonoBehaviour
     static bool once = true;
     void Awake()
     {
-        // Awake runs before Start, so the ShiftScoreValues call in Start adds a Score of 0 when
-        // this object first loads. Only a score written later by gameplay reaches the diamond
-        // total.
-        PlayerPrefs.SetInt("Score", 0);
+        // "Score" is zeroed only on the first load of the app session. After a round, Home's
+        // reload keeps the score that gameplay wrote, and the ShiftScoreValues call in Start adds
+        // it to the diamond total.
+        if (once)
+        {
+            PlayerPrefs.SetInt("Score", 0);
+            once = false;
+        }
     }
     // Use this for initialization
     void Start()
