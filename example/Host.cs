@@ -217,8 +217,8 @@ public class Host
     }
 
     /// <summary>
-    /// What the screen shows: objects on or off, label texts, store slot scales, ball colours and
-    /// the side bars.
+    /// What the screen shows: objects on or off, label texts, store slot scales, ball colours, the
+    /// side bars, and whether the audio listener is paused.
     /// </summary>
     public Dictionary<string, string> Snapshot()
     {
@@ -263,6 +263,7 @@ public class Host
                 shown[field.Name] = string.Format(CultureInfo.InvariantCulture, "z {0} turned {1}", bar.localPosition.z, bar.localEulerAngles.y);
             }
         }
+        shown["AudioListener.pause"] = AudioListener.pause ? "paused" : "playing";
         return shown;
     }
 }

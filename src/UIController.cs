@@ -166,7 +166,7 @@ public class UIController : MonoBehaviour
         LanguageFucn();
 
         // A stored "Sound" of 0 means sound on and 1 means off. The pref is inverted relative to
-        // soundbool.
+        // soundbool, and the audio listener is paused to match it.
         if (PlayerPrefs.GetInt("Sound") == 0)
         {
             soundbool = true;
@@ -175,6 +175,7 @@ public class UIController : MonoBehaviour
         {
             soundbool = false;
         }
+        AudioListener.pause = !soundbool;
         SoundFunc();
         Soundtextplace.resizeTextForBestFit = true;
         Soundtextplace.resizeTextMaxSize = Soundtextplace.fontSize;
@@ -1503,7 +1504,8 @@ public class UIController : MonoBehaviour
     public void Resume()
     {
 
-        AudioListener.pause = false;
+        // Sound comes back only when the player has not turned it off in the settings.
+        AudioListener.pause = !soundbool;
         ButtonclickSoundFunc();
         // Restored before the Invoke below, because Invoke counts scaled time and would never fire
         // while timeScale is 0.

@@ -24,6 +24,7 @@ public class MenuTests : MenuTest
         Assert.Equal("300", menu.daimondplace.text);
         Assert.Equal("Jouer", menu.TranslationTexts[0].text);
         Assert.Equal("de", menu.Soundtextplace.text);
+        Assert.True(AudioListener.pause);
     }
 
     [Fact]

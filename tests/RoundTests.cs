@@ -80,6 +80,7 @@ public class RoundTests : MenuTest
         Assert.True(menu.TennisBall.activeSelf);
         Assert.False(menu.PausePanel.activeSelf);
         Assert.Equal(1f, Time.timeScale);
+        Assert.False(AudioListener.pause);
         Assert.Equal(0, menu.tennismanager.score);
         Run("wait 0.5");
         Assert.Equal(30f, ball.drag);
@@ -89,5 +90,8 @@ public class RoundTests : MenuTest
         Assert.Equal(0, Printed("ad shown"));
         Run("Pause", "Resume", "Pause");
         Assert.Equal(1, Printed("ad shown: InterstitialAd pause-interstitial"));
+
+        Run("SoundFuncClicked", "Resume");
+        Assert.True(AudioListener.pause);
     }
 }
